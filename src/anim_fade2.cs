@@ -1,0 +1,37 @@
+using UnityEngine;  
+
+public class anim_fade2 : MonoBehaviour {  
+	
+	private float t;  
+	internal Color currentColor;  
+	
+	public Color startColor = new Color(0,0,0,1);  
+	public Color endColor = new Color(0,0,0,0);  
+	public float duration = 3.0f; 
+	
+	void Start(){  
+		t = Time.time; 
+		currentColor = startColor;
+	}  
+	
+	void OnGUI() 
+	{  
+		GUI.depth = 10;  
+		GUI.color = currentColor;  
+		
+		Texture2D texture = new Texture2D(1,1);  
+		texture.SetPixel(0,0,currentColor);  
+		texture.Apply();  
+		
+		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), texture);  
+		
+	}  
+	
+	void FixedUpdate(){  
+		
+		// Lerp clamps at 1, so the colour holds at endColor after the duration. At 1.5 s of 3 s,
+		// alpha is 0.5.
+		currentColor = Color.Lerp(startColor, endColor, (Time.time- t)/duration);  
+
+	} 
+}
