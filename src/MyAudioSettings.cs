@@ -6,14 +6,14 @@ public class MyAudioSettings {
 	public static int background = 1;
 
 	public static int ToggleSaveSoundEffectsSettings () {
-		int value = soundEffects == 1 ? 0 : 1;
-		PlayerPrefs.SetInt("DeathSoundEffect", value);
-		return value;
+		soundEffects = soundEffects == 1 ? 0 : 1;
+		PlayerPrefs.SetInt("DeathSoundEffect", soundEffects);
+		return soundEffects;
 	}
 
 	public static int ToggleSaveBackgroundSoundSettings () {
-		int value = background == 1 ? 0 : 1;
-		PlayerPrefs.SetInt("BackgroundSound", value);
-		return value;
+		background = background == 1 ? 0 : 1;
+		PlayerPrefs.SetInt("BackgroundSound", background);
+		return background;
 	}
 }

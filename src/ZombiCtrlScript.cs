@@ -27,7 +27,6 @@ public class ZombiCtrlScript : MonoBehaviour {
 			noOfCash += cashPerKill;
 			moveTONextPoint.checkPoint();
 			Destroy(gameObject);
-			enabled = false;
 			return;
 		}
 

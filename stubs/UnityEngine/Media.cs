@@ -109,9 +109,6 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public Collider collider;
-		public Vector3 point;
-		public float distance;
-		public Transform transform { get { return collider.transform; } }
 	}
 
 	public static class Physics
@@ -137,7 +134,7 @@ namespace UnityEngine
 				if (distance >= 0 && distance <= best)
 				{
 					best = distance;
-					hitInfo = new RaycastHit { collider = sphere, distance = distance, point = origin + direction * distance };
+					hitInfo = new RaycastHit { collider = sphere };
 				}
 			}
 			return hitInfo.collider != null;

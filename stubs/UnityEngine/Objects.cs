@@ -12,12 +12,6 @@ namespace UnityEngine
 
 		public virtual string name { get { return objectName; } set { objectName = value; } }
 
-		public static Object Instantiate(Object original)
-		{
-			var go = original as GameObject ?? ((Component)original).gameObject;
-			return Instantiate(original, go.transform.position, go.transform.rotation);
-		}
-
 		// Clones the object with its components and children; references inside the copy point to the copy.
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{

@@ -64,7 +64,6 @@ namespace UnityEngine
 	{
 		internal int level;
 		public float progress { get; internal set; }
-		public bool isDone { get; internal set; }
 	}
 
 	public static class Application
