@@ -199,9 +199,7 @@ public static class GameScene
 		var hurtCanvas = Obj("HurtCanvas", ui);
 		var missionCanvas = Obj("MissionCanvas", ui, false);
 		var missionScroll = Obj("MissionScroll", ui).AddComponent<ScrollRect>();
-		var loading = Obj("Loading", ui, false);
-		var loadingText = Txt("LoadingText", loading);
-		var slider = Obj("LoadingSlider", loading).AddComponent<Slider>();
+		MissionLoading(canvas, ui);
 		var noCash = Popup("NoCashPopup", "Not enough cash");
 		var purchase = Popup("PurchasePopup", "Purchased");
 		purchase.AddComponent<anim_death_score>();
@@ -211,10 +209,6 @@ public static class GameScene
 		canvas.mission_failed_dialog = failed;
 		canvas.pause_game_dialog = pauseDialog;
 		canvas.mission_canvas = missionCanvas;
-		canvas.loadingImg = loading;
-		canvas.LoadingCanvas = loading;
-		canvas.loadingText = loadingText;
-		canvas.slider = slider;
 		canvas.camera = player;
 		canvas.startingPoint = values.mission[1];
 		canvas.fpsPlayerScript = fps;
@@ -227,10 +221,6 @@ public static class GameScene
 		canvas.weaponAddedCanvas = added;
 		canvas.congratsCanvas = congrats;
 		canvas.missionScrollRect = missionScroll;
-		canvas.noAmmoSound = Clip("no_ammo");
-		canvas.missionSound = Clip("mission_start");
-		canvas.unlockMissionSound = Clip("mission_locked");
-		canvas.moreGamesList = new GameObject[0];
 
 		hud.injuredImage = new Texture("injured");
 		hud.fpsPlayerScript = fps;

@@ -86,9 +86,7 @@ public static class MenuScene
 		Btn("yes", quit, canvas.yes_Quit_Btn_Clicked);
 		Btn("no", quit, canvas.no_Quit_Btn_Clicked);
 
-		var loading = Obj("Loading", root, false);
-		var loadingText = Txt("LoadingText", loading);
-		var slider = Obj("LoadingSlider", loading).AddComponent<Slider>();
+		MissionLoading(canvas, root);
 
 		var fadeOut = Prefab(Obj("FadeOut"));
 		var toBlack = fadeOut.AddComponent<anim_fade>();
@@ -106,10 +104,6 @@ public static class MenuScene
 		canvas.setting_dialog = settings;
 		canvas.help_dialog = helpDialog;
 		canvas.mission_canvas = missions;
-		canvas.loadingImg = loading;
-		canvas.LoadingCanvas = loading;
-		canvas.loadingText = loadingText;
-		canvas.slider = slider;
 		canvas.quitCanvas = quit;
 		canvas.settingBtn = setting;
 		canvas.helpBtn = help;
@@ -118,10 +112,6 @@ public static class MenuScene
 		canvas.moreBtn = more;
 		canvas.scrollRect = scroll;
 		canvas.missionScrollRect = missionScroll;
-		canvas.missionSound = Clip("mission_start");
-		canvas.unlockMissionSound = Clip("mission_locked");
-		canvas.noAmmoSound = Clip("no_ammo");
-		canvas.moreGamesList = new GameObject[0];
 
 		menuAnimation.quitCanvas = quit;
 		menuAnimation.settingCanvas = settings;

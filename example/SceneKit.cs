@@ -56,6 +56,20 @@ static class SceneKit
 		return source;
 	}
 
+	// What the mission buttons of either scene use: the loading screen they show and their sounds.
+	public static void MissionLoading(buttons_control_canvas canvas, GameObject parent)
+	{
+		var loading = Obj("Loading", parent, false);
+		canvas.loadingImg = loading;
+		canvas.LoadingCanvas = loading;
+		canvas.loadingText = Txt("LoadingText", loading);
+		canvas.slider = Obj("LoadingSlider", loading).AddComponent<Slider>();
+		canvas.missionSound = Clip("mission_start");
+		canvas.unlockMissionSound = Clip("mission_locked");
+		canvas.noAmmoSound = Clip("no_ammo");
+		canvas.moreGamesList = new GameObject[0];
+	}
+
 	public static GameObject Prefab(GameObject go)
 	{
 		Host.Prefab(go);

@@ -5,12 +5,6 @@ using Xunit;
 
 public class GameTests : Play
 {
-	static WeaponBehavior InHand()
-	{
-		var weapons = Host.Find("Player").GetComponent<PlayerWeapons>();
-		return weapons.weaponOrder[weapons.childNum].GetComponent<WeaponBehavior>();
-	}
-
 	static float Health() { return Host.Find("HealthSlider").GetComponent<Slider>().value; }
 
 	[Fact]

@@ -67,6 +67,12 @@ public abstract class Play : IDisposable
 	protected static string TextOf(string name) { return Host.Find(name).GetComponent<Text>().text; }
 	protected static string SpriteOf(string name) { return Host.Find(name).GetComponent<Image>().sprite.name; }
 
+	protected static WeaponBehavior InHand()
+	{
+		var weapons = Host.Find("Player").GetComponent<PlayerWeapons>();
+		return weapons.weaponOrder[weapons.childNum].GetComponent<WeaponBehavior>();
+	}
+
 	protected static void Saved(string key, int value) { PlayerPrefs.SetInt(key, value); }
 	protected static void Saved(string key, float value) { PlayerPrefs.SetFloat(key, value); }
 

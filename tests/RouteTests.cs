@@ -8,12 +8,6 @@ public class RouteTests : Play
 {
 	static GameObject Player() { return Host.Find("Player"); }
 
-	static WeaponBehavior InHand()
-	{
-		var weapons = Player().GetComponent<PlayerWeapons>();
-		return weapons.weaponOrder[weapons.childNum].GetComponent<WeaponBehavior>();
-	}
-
 	static float DistanceTo(string point)
 	{
 		var way = Host.Find(point).transform.position - Player().transform.position;
