@@ -129,6 +129,7 @@ public static class GameScene
 		rotate.player = walker;
 		rotate.playerWeapon = weapons;
 		rotate.weaponBehaviour = m1911;
+		rotate.manageBullets = loadout;
 		rotate.mp5Sprite = new Sprite("added_mp5");
 		rotate.ak47Sprite = new Sprite("added_ak47");
 		rotate.sniperSprite = new Sprite("added_sniper");

@@ -81,6 +81,7 @@ public class FPSrotateScript : MonoBehaviour {
     public FPSRigidBodyWalker player;
     public PlayerWeapons playerWeapon;
     public WeaponBehavior weaponBehaviour;
+    public manage_bullets manageBullets;
 
     private float rotationSpeed = 5f;
     private bool flag = true;
@@ -342,6 +343,7 @@ public class FPSrotateScript : MonoBehaviour {
                 PlayerPrefs.SetInt("unlockPoint", 2);
             }
             buttons_control_canvas.noOfMissionStart = 2;
+            manageBullets.saveMission(2);
             // Half a second lets the weapon panel start animating in before timeScaleZero reads
             // its Animator value.
             Invoke("timeScaleZero", 0.5f);
@@ -361,6 +363,7 @@ public class FPSrotateScript : MonoBehaviour {
                 PlayerPrefs.SetInt("unlockPoint", 3);
             }
             buttons_control_canvas.noOfMissionStart = 3;
+            manageBullets.saveMission(3);
             Invoke("timeScaleZeroForCongrats", 0.5f);
         }
         else if (afterP3)
@@ -406,6 +409,7 @@ public class FPSrotateScript : MonoBehaviour {
                 PlayerPrefs.SetInt("unlockPoint", 4);
             }
             buttons_control_canvas.noOfMissionStart = 4;
+            manageBullets.saveMission(4);
             Invoke("timeScaleZero", 0.5f);
             // The weapon is also equipped 0.6 seconds in, just after timeScaleZero runs. This
             // covers the path where the time scale pause is set and the tap comes later.
@@ -781,6 +785,7 @@ public class FPSrotateScript : MonoBehaviour {
                     PlayerPrefs.SetInt("unlockPoint", 6);
                 }
                 buttons_control_canvas.noOfMissionStart = 6;
+                manageBullets.saveMission(6);
                 Invoke("timeScaleZero", 0.5f);
     }
     void waitAfterP9_1()
@@ -817,6 +822,7 @@ public class FPSrotateScript : MonoBehaviour {
                     PlayerPrefs.SetInt("unlockPoint", 7);
                 }
                 buttons_control_canvas.noOfMissionStart = 7;
+                manageBullets.saveMission(7);
                 Invoke("timeScaleZeroForCongrats", 0.5f);
     }
 
@@ -847,6 +853,7 @@ public class FPSrotateScript : MonoBehaviour {
                     PlayerPrefs.SetInt("unlockPoint", 8);
                 }
                 buttons_control_canvas.noOfMissionStart = 8;
+                manageBullets.saveMission(8);
                 Invoke("timeScaleZero", 0.5f);
     }
 
@@ -973,6 +980,7 @@ public class FPSrotateScript : MonoBehaviour {
                     PlayerPrefs.SetInt("unlockPoint", 5);
                 }
                 buttons_control_canvas.noOfMissionStart = 5;
+                manageBullets.saveMission(5);
                 Invoke("timeScaleZeroForCongrats", 0.5f);
     }
     void waitForMove6Room()

@@ -439,9 +439,11 @@ public class buttons_control_canvas : MonoBehaviour {
 		isSoundExitBtnClicked = false;
 		Time.timeScale = 1f;
 		switch_Canvas_script_Menu.returnFromGame = true;
-		// Reads the saved setting without a HasKey check; PlayerPrefs.GetInt returns 0 when the
-		// key is missing.
-		MyAudioSettings.soundEffects = PlayerPrefs.GetInt("DeathSoundEffect");
+		// Restores the saved sound-effect setting only when one exists, as Start does.
+		if(PlayerPrefs.HasKey("DeathSoundEffect"))
+		{
+			MyAudioSettings.soundEffects = PlayerPrefs.GetInt("DeathSoundEffect");
+		}
 		AdsManager.SharedObject().ShowAdmobInterstitial();
 		Application.LoadLevel(1);
 	}

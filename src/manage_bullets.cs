@@ -287,4 +287,19 @@ public class manage_bullets : MonoBehaviour
         }
 
     }
+
+	// Saves the game of this moment under the keys that Start reads for the mission.
+	public void saveMission(int mission)
+	{
+		PlayerPrefs.SetFloat("player_life_" + mission, GUIScript.tempHitPoint);
+		PlayerPrefs.SetFloat("player_cash_" + mission, ZombiCtrlScript.noOfCash);
+		GameObject[] guns = { m1911Gun, mp5, ak47, sniper, shootgun };
+		string[] names = { "m1911", "mp5", "ak47", "sniper", "shootgun" };
+		int[] firstMission = { 1, 2, 4, 6, 8 };
+		for (int i = 0; i < guns.Length && firstMission[i] <= mission; i++)
+		{
+			PlayerPrefs.SetInt(names[i] + "_" + mission + "_ammo", guns[i].GetComponent<WeaponBehavior>().ammo);
+			PlayerPrefs.SetInt(names[i] + "_" + mission + "_bullet", guns[i].GetComponent<WeaponBehavior>().bulletsLeft);
+		}
+	}
 }

@@ -185,4 +185,16 @@ public class GameTests : Play
 		Assert.True(Shows("MenuCanvas"));
 		Assert.Equal(1, Time.timeScale);
 	}
+
+	[Fact]
+	public void HomeKeepsTheSoundEffectsAsTheSettingLeftThem()
+	{
+		StartMission(1);
+		Assert.Contains("sound: zoozooo", Do("click pause", "click home", "wait 2"));
+		Assert.Contains("sound: mission_locked", Do("click play", "wait 1.6", "click mission2"));
+		Do("click back", "wait 2", "click setting", "wait 0.5", "click sound", "click settingExit", "wait 0.6");
+		StartMission(1);
+		Do("click pause", "click home", "wait 2", "click play", "wait 1.6");
+		Assert.DoesNotContain(Do("click mission2"), line => line.StartsWith("sound"));
+	}
 }

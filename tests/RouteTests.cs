@@ -116,6 +116,26 @@ public class RouteTests : Play
 		Assert.Equal("mission2_unlock", SpriteOf("mission2"));
 	}
 
+	[Fact]
+	public void TheMissionTheRouteUnlocksStartsFromTheGameAsItWasThen()
+	{
+		void StartsAsSaved()
+		{
+			Assert.Equal(1, Host.Find("HealthSlider").GetComponent<Slider>().value);
+			Assert.Equal(new[] { "MP5", "$ 250", "30/60" }, new[] { InHand().name, TextOf("CashText"), TextOf("BulletText") });
+			Do("click switch", "wait 0.1");
+			Assert.Equal("1/160", TextOf("BulletText"));
+		}
+		StartMission(1);
+		Do("wait 2");
+		ShootAll();
+		Do("click buyBullets", "wait 1.2", "tap", "wait 1", "tap", "wait 4", "click pause", "click restart", "wait 4");
+		StartsAsSaved();
+		Launch();
+		StartMission(2);
+		StartsAsSaved();
+	}
+
 	// A saved game at the start of the mission: its health, and bullets for the weapon it puts in hand.
 	[Theory]
 	[InlineData(2, "mp5", "position2", "MP5", "congratulations")]
