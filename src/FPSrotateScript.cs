@@ -890,11 +890,10 @@ public class FPSrotateScript : MonoBehaviour {
         canvas_add_weapon.SetActive(true);
         Invoke("waitToContinueTrue", 0.8f);
 
-        // A single damped call moves the value only part of the way toward 0.2. The 0.1 threshold
-        // in timeScaleZero depends on how far it gets.
-        weaponAddedImg.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0.2f, Time.deltaTime);
-        congrateTxt.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0.2f, Time.deltaTime);
-        tapToContinueTxt.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0.2f, Time.deltaTime);
+        // A damp time of 0 sets the value at once, past the 0.1 that timeScaleZero checks.
+        weaponAddedImg.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0, Time.deltaTime);
+        congrateTxt.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0, Time.deltaTime);
+        tapToContinueTxt.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0, Time.deltaTime);
 
         weaponNametext.text = "MP5";
 
@@ -916,8 +915,8 @@ public class FPSrotateScript : MonoBehaviour {
         canvas_congratulation.SetActive(true);
         Invoke("waitToContinueTrue", 1.5f);
 
-        congtatesImage.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0.2f, Time.deltaTime);
-        congratsTapToContinue.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0.2f, Time.deltaTime);
+        congtatesImage.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0, Time.deltaTime);
+        congratsTapToContinue.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0, Time.deltaTime);
 
         FPSmoveScript.position2 = true;
         point2 = false;
@@ -938,9 +937,9 @@ public class FPSrotateScript : MonoBehaviour {
 
         setAddedWeaponImg.sprite = ak47Sprite;
         weaponNametext.text = "AK47";
-        weaponAddedImg.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0.2f, Time.deltaTime);
-        congrateTxt.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0.2f, Time.deltaTime);
-        tapToContinueTxt.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0.2f, Time.deltaTime);
+        weaponAddedImg.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0, Time.deltaTime);
+        congrateTxt.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0, Time.deltaTime);
+        tapToContinueTxt.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0, Time.deltaTime);
 
         FPSmoveScript.position4_1 = true;
         point4 = false;
@@ -1012,8 +1011,8 @@ public class FPSrotateScript : MonoBehaviour {
         canvas_congratulation.SetActive(true);
         Invoke("waitToContinueTrue", 1.5f);
 
-        congtatesImage.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0.2f, Time.deltaTime);
-        congratsTapToContinue.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0.2f, Time.deltaTime);
+        congtatesImage.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0, Time.deltaTime);
+        congratsTapToContinue.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0, Time.deltaTime);
 
         FPSmoveScript.position5 = true;
         point5 = false;
@@ -1043,9 +1042,9 @@ public class FPSrotateScript : MonoBehaviour {
 
         setAddedWeaponImg.sprite = sniperSprite;
         weaponNametext.text = "SNIPER";
-        weaponAddedImg.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0.2f, Time.deltaTime);
-        congrateTxt.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0.2f, Time.deltaTime);
-        tapToContinueTxt.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0.2f, Time.deltaTime);
+        weaponAddedImg.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0, Time.deltaTime);
+        congrateTxt.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0, Time.deltaTime);
+        tapToContinueTxt.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0, Time.deltaTime);
         FPSmoveScript.position8_1 = true;
         point8 = false;
         flag = true;
@@ -1056,8 +1055,8 @@ public class FPSrotateScript : MonoBehaviour {
         canvas_congratulation.SetActive(true);
         Invoke("waitToContinueTrue", 1.5f);
 
-        congtatesImage.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0.2f, Time.deltaTime);
-        congratsTapToContinue.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0.2f, Time.deltaTime);
+        congtatesImage.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0, Time.deltaTime);
+        congratsTapToContinue.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0, Time.deltaTime);
 
         FPSmoveScript.position9_1 = true;
         point9 = false;
@@ -1073,9 +1072,9 @@ public class FPSrotateScript : MonoBehaviour {
 
         setAddedWeaponImg.sprite = shootgunSprite;
         weaponNametext.text = "SHOOTGUN";
-        weaponAddedImg.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0.2f, Time.deltaTime);
-        congrateTxt.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0.2f, Time.deltaTime);
-        tapToContinueTxt.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0.2f, Time.deltaTime);
+        weaponAddedImg.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0, Time.deltaTime);
+        congrateTxt.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0, Time.deltaTime);
+        tapToContinueTxt.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0, Time.deltaTime);
 
         FPSmoveScript.position10_1 = true;
         point10 = false;

@@ -3,6 +3,7 @@ using UnityEngine;
 public class anim_fade : MonoBehaviour {  
 	
 	private float t;  
+	private Texture2D texture;
 	internal Color currentColor;  
 	
 	public Color startColor = new Color(0,0,0,1);  
@@ -12,6 +13,7 @@ public class anim_fade : MonoBehaviour {
 	void Start(){  
 		t = Time.time; 
 		currentColor = startColor;
+		texture = new Texture2D(1,1);
 	}  
 	
 	void OnGUI() 
@@ -20,7 +22,6 @@ public class anim_fade : MonoBehaviour {
 		GUI.depth = 10;  
 		GUI.color = currentColor;  
 		
-		Texture2D texture = new Texture2D(1,1);  
 		texture.SetPixel(0,0,currentColor);  
 		texture.Apply();  
 		
@@ -36,10 +37,10 @@ public class anim_fade : MonoBehaviour {
 		
 	} 
 	/// <summary>
-	/// This turns the fade into a fade to black, but t is not reset. If the fade started more than
-	/// duration ago, the screen goes black at once.
+	/// This turns the fade into a fade to black that starts now.
 	/// </summary>
 	public void resetFunc(){
+		t = Time.time;
 		startColor = new Color(0,0,0,0);  
 		endColor = new Color(0,0,0,1);
 	}

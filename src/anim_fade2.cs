@@ -3,6 +3,7 @@ using UnityEngine;
 public class anim_fade2 : MonoBehaviour {  
 	
 	private float t;  
+	private Texture2D texture;
 	internal Color currentColor;  
 	
 	public Color startColor = new Color(0,0,0,1);  
@@ -12,6 +13,7 @@ public class anim_fade2 : MonoBehaviour {
 	void Start(){  
 		t = Time.time; 
 		currentColor = startColor;
+		texture = new Texture2D(1,1);
 	}  
 	
 	void OnGUI() 
@@ -19,7 +21,6 @@ public class anim_fade2 : MonoBehaviour {
 		GUI.depth = 10;  
 		GUI.color = currentColor;  
 		
-		Texture2D texture = new Texture2D(1,1);  
 		texture.SetPixel(0,0,currentColor);  
 		texture.Apply();  
 		

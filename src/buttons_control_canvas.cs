@@ -488,7 +488,7 @@ public class buttons_control_canvas : MonoBehaviour {
 				settingBtn.enabled = false;
 				shareBtn.enabled = false;
 				playBtn.enabled = false;
-				helpBtn.enabled = false;
+				helpBtn.enabled = true;
 				moreBtn.enabled = false;
 				AdsManager.SharedObject().ShowAdmobInterstitial();
 				scrollRect.enabled = false;

@@ -21,9 +21,7 @@ public class preferences_set : MonoBehaviour {
 
 		//開始任務紅蓋子動畫設定
 		if(PlayerPrefs.GetInt("MissionAnim")==0){
-			// The check reads MissionAnim but the write goes to MenuAnim; MissionAnim itself is
-			// never set here and stays 0.
-			PlayerPrefs.SetInt("MenuAnim", 1);
+			PlayerPrefs.SetInt("MissionAnim", 1);
 		}
 
 

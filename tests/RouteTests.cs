@@ -116,6 +116,35 @@ public class RouteTests : Play
 		Assert.Equal("mission2_unlock", SpriteOf("mission2"));
 	}
 
+	// A panel that still shows when the player reaches its point pauses the game; the tap resumes it.
+	[Theory]
+	[InlineData(1, "WeaponAddedCanvas", "M1911", "MP5")]
+	[InlineData(2, "CongratsCanvas", "MP5", "MP5")]
+	public void APanelOnTheRouteHoldsTheGameUntilItIsTapped(int mission, string panel, string before, string after)
+	{
+		Saved("unlockPoint", mission);
+		Saved("player_life_" + mission, 200f);
+		Saved("mp5_2_bullet", 30);
+		Saved("mp5_2_ammo", 30);
+		Launch();
+		StartMission(mission);
+		for (int step = 0; step < 20 && !Shows(panel); step++)
+		{
+			Do("wait 2");
+			if (InHand().bulletsLeft == 0)
+				Do("click reload");
+			ShootAll();
+		}
+		Do("wait 10");
+		Assert.Equal(1e-06f, Time.timeScale);
+		Assert.True(Shows(panel));
+		Assert.Equal(before, InHand().name);
+		Do("tap", "wait 1");
+		Assert.Equal(1f, Time.timeScale);
+		Assert.False(Shows(panel));
+		Assert.Equal(after, InHand().name);
+	}
+
 	[Fact]
 	public void TheMissionTheRouteUnlocksStartsFromTheGameAsItWasThen()
 	{
