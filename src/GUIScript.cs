@@ -43,7 +43,7 @@ public class GUIScript: MonoBehaviour {
 		float hitPoints_Basic = fpsPlayerScript.hitPoints;
 		// Negative health is clamped for display: -20 of 100 shows 0, while 50 of 100 shows 0.5.
 		float hitPoints_Correct = hitPoints_Basic <0? 0 : hitPoints_Basic;
-		health.value = (float)hitPoints_Correct/(float)fpsPlayerScript.maximumHitPoints;
+		health.value = hitPoints_Correct/fpsPlayerScript.maximumHitPoints;
 		
 	}
 	

@@ -42,7 +42,7 @@ public class manage_bullets : MonoBehaviour
 			// GUIScript.tempHitPoint and player.hitPoints get the same saved value; GetFloat
 			// returns 0 when "player_life_1" was never saved.
 			GUIScript.tempHitPoint= player.hitPoints = PlayerPrefs.GetFloat("player_life_1");
-            ZombiCtrlScript.noOfCash = PlayerPrefs.GetFloat("player_cash_1"); ;
+            ZombiCtrlScript.noOfCash = PlayerPrefs.GetFloat("player_cash_1");
             // Each mission starts the death count at a fixed value: 0, 9, 21, 34, 49, 66, 81, 92,
             // 104, 119 for missions 1 to 10.
             ZombiCtrlScript.noOfDeath = 0;
@@ -65,7 +65,7 @@ public class manage_bullets : MonoBehaviour
             shootgun.GetComponent<WeaponBehavior>().haveWeapon = false;
 			playerWeapon.StartCoroutine (playerWeapon.SelectWeapon (3));
 			GUIScript.tempHitPoint= player.hitPoints = PlayerPrefs.GetFloat("player_life_2");
-            ZombiCtrlScript.noOfCash = PlayerPrefs.GetFloat("player_cash_2"); ;
+            ZombiCtrlScript.noOfCash = PlayerPrefs.GetFloat("player_cash_2");
             ZombiCtrlScript.noOfDeath = 9;
         }
         else if (buttons_control_canvas.noOfMissionStart == 3)
@@ -84,7 +84,7 @@ public class manage_bullets : MonoBehaviour
             shootgun.GetComponent<WeaponBehavior>().haveWeapon = false;
 			playerWeapon.StartCoroutine (playerWeapon.SelectWeapon (3));
 			GUIScript.tempHitPoint= player.hitPoints = PlayerPrefs.GetFloat("player_life_3");
-            ZombiCtrlScript.noOfCash = PlayerPrefs.GetFloat("player_cash_3"); ;
+            ZombiCtrlScript.noOfCash = PlayerPrefs.GetFloat("player_cash_3");
             ZombiCtrlScript.noOfDeath = 21;
             
         }
@@ -109,7 +109,7 @@ public class manage_bullets : MonoBehaviour
             shootgun.GetComponent<WeaponBehavior>().haveWeapon = false;
 			playerWeapon.StartCoroutine (playerWeapon.SelectWeapon (4));
 			GUIScript.tempHitPoint= player.hitPoints = PlayerPrefs.GetFloat("player_life_4");
-            ZombiCtrlScript.noOfCash = PlayerPrefs.GetFloat("player_cash_4"); ;
+            ZombiCtrlScript.noOfCash = PlayerPrefs.GetFloat("player_cash_4");
             ZombiCtrlScript.noOfDeath = 34;
             
         }

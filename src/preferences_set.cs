@@ -7,8 +7,6 @@ using UnityEngine;
 /// </summary>
 public class preferences_set : MonoBehaviour {
 
-	public  preferences_set(){}
-
 	// Use this for initialization
 	void Start () {
 

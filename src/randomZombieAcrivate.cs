@@ -4,7 +4,6 @@ public class randomZombieAcrivate : MonoBehaviour {
 
 	public GameObject[] zombie;
 
-	public  randomZombieAcrivate(){}
 	// Use this for initialization
 	void Start () {
 		// Range's int max is exclusive, so any index 0 to Length-1 can be chosen. An empty array

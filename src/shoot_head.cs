@@ -5,8 +5,6 @@ public class shoot_head : MonoBehaviour {
 
 	public ZombiCtrlScript zombiCtrlScr;
 	
-	public  shoot_head(){}
-
 	// Use this for initialization
 	void Start () {
 	

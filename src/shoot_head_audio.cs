@@ -1,7 +1,6 @@
 using UnityEngine;
 
 public class shoot_head_audio : MonoBehaviour {
-	public  shoot_head_audio(){}
 
 	public AudioClip head_shot;
 	public AudioClip hurt_sound;

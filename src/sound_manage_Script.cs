@@ -13,8 +13,6 @@ public class sound_manage_Script : MonoBehaviour {
 	//動畫選單用
 	public bool isAnimator=false;
 
-	public  sound_manage_Script(){}
-
 	void Start () {
 		//非動畫選單用
 		if(isAnimator==false){
