@@ -84,8 +84,8 @@ public class FPSrotateScript : MonoBehaviour {
     public manage_bullets manageBullets;
 
     private float rotationSpeed = 5f;
-    private bool flag = true;
-    private bool flag2 = true;
+    private bool isPointOnce = true;
+    private bool isAfterPointOnce = true;
 
     public GameObject canvas_add_weapon;
     public GameObject canvas_congratulation;
@@ -175,10 +175,10 @@ public class FPSrotateScript : MonoBehaviour {
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(position1.position - transform.position), (Time.deltaTime * rotationSpeed));
             transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
             // One-shot guard: this branch runs every frame while point1 is set, but the follow-up
-            // must be scheduled only once. waitForMove1 sets flag back to true.
-            if (flag)
+            // must be scheduled only once. waitForMove1 sets isPointOnce back to true.
+            if (isPointOnce)
             {
-                flag = false;
+                isPointOnce = false;
                 Invoke("waitForMove1", 1.0f);
                 // Mouse look is turned off while the script steers the view; it is turned back on
                 // only when the matching after-step finishes.
@@ -189,9 +189,9 @@ public class FPSrotateScript : MonoBehaviour {
         {
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(position2.position - transform.position), (Time.deltaTime * rotationSpeed));
             transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
-            if (flag)
+            if (isPointOnce)
             {
-                flag = false;
+                isPointOnce = false;
                 Invoke("waitForMove2", 1.0f);
                 camCtrlStript.enabled = false;
             }
@@ -200,9 +200,9 @@ public class FPSrotateScript : MonoBehaviour {
         {
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(position3.position - transform.position), (Time.deltaTime * rotationSpeed));
             transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
-            if (flag)
+            if (isPointOnce)
             {
-                flag = false;
+                isPointOnce = false;
                 Invoke("waitForMove3", 1.0f);
                 camCtrlStript.enabled = false;
             }
@@ -211,9 +211,9 @@ public class FPSrotateScript : MonoBehaviour {
         {
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(position2.position - transform.position), (Time.deltaTime * rotationSpeed));
             transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
-            if (flag)
+            if (isPointOnce)
             {
-                flag = false;
+                isPointOnce = false;
                 Invoke("waitForMove4_1", 1.0f);
                 camCtrlStript.enabled = false;
             }
@@ -222,9 +222,9 @@ public class FPSrotateScript : MonoBehaviour {
         {
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(position5.position- transform.position), (Time.deltaTime * rotationSpeed));
             transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
-            if (flag)
+            if (isPointOnce)
             {
-                flag = false;
+                isPointOnce = false;
                 Invoke("waitForMove5", 1.0f);
                 camCtrlStript.enabled = false;
             }
@@ -233,9 +233,9 @@ public class FPSrotateScript : MonoBehaviour {
         {
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(position6.position- transform.position), (Time.deltaTime * rotationSpeed));
             transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
-            if (flag)
+            if (isPointOnce)
             {
-                flag = false;
+                isPointOnce = false;
                 Invoke("waitForMove6", 1.0f);
                 camCtrlStript.enabled = false;
             }
@@ -244,9 +244,9 @@ public class FPSrotateScript : MonoBehaviour {
         {
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(position7.position- transform.position), (Time.deltaTime * rotationSpeed));
             transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
-            if (flag)
+            if (isPointOnce)
             {
-                flag = false;
+                isPointOnce = false;
                 Invoke("waitForMove7", 1.0f);
                 camCtrlStript.enabled = false;
             }
@@ -256,9 +256,9 @@ public class FPSrotateScript : MonoBehaviour {
         {
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(position8_1.position - transform.position), (Time.deltaTime * rotationSpeed));
             transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
-            if (flag)
+            if (isPointOnce)
             {
-                flag = false;
+                isPointOnce = false;
                 Invoke("waitForMove8_1", 1.0f);
                 camCtrlStript.enabled = false;
             }
@@ -267,9 +267,9 @@ public class FPSrotateScript : MonoBehaviour {
         {
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(position9_1.position - transform.position), (Time.deltaTime * rotationSpeed));
             transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
-            if (flag)
+            if (isPointOnce)
             {
-                flag = false;
+                isPointOnce = false;
                 Invoke("waitForMove9_1", 1.0f);
                 camCtrlStript.enabled = false;
             }
@@ -278,9 +278,9 @@ public class FPSrotateScript : MonoBehaviour {
         {
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(position9_2.position - transform.position), (Time.deltaTime * rotationSpeed));
             transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
-            if (flag)
+            if (isPointOnce)
             {
-                flag = false;
+                isPointOnce = false;
                 Invoke("waitForMove10_1", 1.0f);
                 camCtrlStript.enabled = false;
             }
@@ -290,9 +290,9 @@ public class FPSrotateScript : MonoBehaviour {
         {
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(position11.position - transform.position), (Time.deltaTime * rotationSpeed));
             transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
-            if (flag)
+            if (isPointOnce)
             {
-                flag = false;
+                isPointOnce = false;
                 Invoke("waitForMove11", 1.0f);
                 camCtrlStript.enabled = false;
             }
@@ -301,9 +301,9 @@ public class FPSrotateScript : MonoBehaviour {
         {
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(position12.position - transform.position), (Time.deltaTime * rotationSpeed));
             transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
-            if (flag)
+            if (isPointOnce)
             {
-                flag = false;
+                isPointOnce = false;
                 Invoke("waitForMove12", 1.0f);
                 camCtrlStript.enabled = false;
             }
@@ -370,11 +370,11 @@ public class FPSrotateScript : MonoBehaviour {
         {
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(bathCurtons.position - transform.position), (Time.deltaTime * rotationSpeed));
             transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
-            // flag2 is the one-shot guard for the after-steps, the same way flag guards the
-            // waypoint steps. Every after handler sets it back to true.
-            if (flag2)
+            // isAfterPointOnce is the one-shot guard for the after-steps, the same way isPointOnce
+            // guards the waypoint steps. Every after handler sets it back to true.
+            if (isAfterPointOnce)
             {
-                flag2 = false;
+                isAfterPointOnce = false;
                 Invoke("waitAfterP3", 0.5f);
             }
         }
@@ -385,9 +385,9 @@ public class FPSrotateScript : MonoBehaviour {
             isMoveable = false;
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(position4.position - transform.position), (Time.deltaTime * rotationSpeed));
             transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
-            if (flag2)
+            if (isAfterPointOnce)
             {
-                flag2 = false;
+                isAfterPointOnce = false;
                 Invoke("waitForMove4_2", 0.5f);
             }
 
@@ -420,9 +420,9 @@ public class FPSrotateScript : MonoBehaviour {
           
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(RoomA1.position - transform.position), (Time.deltaTime * rotationSpeed));
             transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
-            if (flag2)
+            if (isAfterPointOnce)
             {
-                flag2 = false;
+                isAfterPointOnce = false;
                 Invoke("waitForMove5Room", 0.5f);
             }
         }
@@ -431,9 +431,9 @@ public class FPSrotateScript : MonoBehaviour {
           
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(RoomB1.position - transform.position), (Time.deltaTime * rotationSpeed));
             transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
-            if (flag2)
+            if (isAfterPointOnce)
             {
-                flag2 = false;
+                isAfterPointOnce = false;
                 Invoke("waitForMove6Room", 0.5f);
             }
         }
@@ -442,9 +442,9 @@ public class FPSrotateScript : MonoBehaviour {
            
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(RoomC1.position - transform.position), (Time.deltaTime * rotationSpeed));
             transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
-            if (flag2)
+            if (isAfterPointOnce)
             {
-                flag2 = false;
+                isAfterPointOnce = false;
                 Invoke("waitAfterP7", 0.5f);
             }
         }
@@ -454,9 +454,9 @@ public class FPSrotateScript : MonoBehaviour {
             isMoveable = false;
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(position8_2.position - transform.position), (Time.deltaTime * rotationSpeed));
             transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
-            if (flag2)
+            if (isAfterPointOnce)
             {
-                flag2 = false;
+                isAfterPointOnce = false;
                 Invoke("waitAfterP8_1", 1f);
             }
         }
@@ -465,9 +465,9 @@ public class FPSrotateScript : MonoBehaviour {
             isMoveable = false;
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(position8_3.position - transform.position), (Time.deltaTime * rotationSpeed));
             transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
-            if (flag2)
+            if (isAfterPointOnce)
             {
-                flag2 = false;
+                isAfterPointOnce = false;
                 Invoke("waitAfterP8_2", 0.5f);
             }
         }
@@ -476,9 +476,9 @@ public class FPSrotateScript : MonoBehaviour {
             isMoveable = false;
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(position8_4.position - transform.position), (Time.deltaTime * rotationSpeed));
             transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
-            if (flag2)
+            if (isAfterPointOnce)
             {
-                flag2 = false;
+                isAfterPointOnce = false;
                 Invoke("waitAfterP8_3", 0.5f);
             }
         }
@@ -487,9 +487,9 @@ public class FPSrotateScript : MonoBehaviour {
             isMoveable = false;
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(position8_5.position - transform.position), (Time.deltaTime * rotationSpeed));
             transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
-            if (flag2)
+            if (isAfterPointOnce)
             {
-                flag2 = false;
+                isAfterPointOnce = false;
                 Invoke("waitAfterP8_4", 0.5f);
             }
         }
@@ -498,9 +498,9 @@ public class FPSrotateScript : MonoBehaviour {
             isMoveable = false;
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(position8_6.position - transform.position), (Time.deltaTime * rotationSpeed));
             transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
-            if (flag2)
+            if (isAfterPointOnce)
             {
-                flag2 = false;
+                isAfterPointOnce = false;
                 Invoke("waitAfterP8_5", 0.5f);
             }
         }
@@ -509,9 +509,9 @@ public class FPSrotateScript : MonoBehaviour {
             isMoveable = false;
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(position8_7.position - transform.position), (Time.deltaTime * rotationSpeed));
             transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
-            if (flag2)
+            if (isAfterPointOnce)
             {
-                flag2 = false;
+                isAfterPointOnce = false;
                 Invoke("waitAfterP8_6", 0.5f);
             }
         }
@@ -520,9 +520,9 @@ public class FPSrotateScript : MonoBehaviour {
             isMoveable = false;
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(position8_8.position - transform.position), (Time.deltaTime * rotationSpeed));
             transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
-            if (flag2)
+            if (isAfterPointOnce)
             {
-                flag2 = false;
+                isAfterPointOnce = false;
                 Invoke("waitAfterP8_7", 0.5f);
             }
         }
@@ -531,9 +531,9 @@ public class FPSrotateScript : MonoBehaviour {
             isMoveable = false;
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(position8_9.position - transform.position), (Time.deltaTime * rotationSpeed));
             transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
-            if (flag2)
+            if (isAfterPointOnce)
             {
-                flag2 = false;
+                isAfterPointOnce = false;
                 Invoke("waitAfterP8_8", 0.5f);
             }
         }
@@ -542,9 +542,9 @@ public class FPSrotateScript : MonoBehaviour {
           
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(pillar.position- transform.position), (Time.deltaTime * rotationSpeed));
             transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
-            if (flag2)
+            if (isAfterPointOnce)
             {
-                flag2 = false;
+                isAfterPointOnce = false;
                 Invoke("waitAfterP8_9", 0.5f);
             }
         }
@@ -554,9 +554,9 @@ public class FPSrotateScript : MonoBehaviour {
             isMoveable = false;
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(position9_2.position - transform.position), (Time.deltaTime * rotationSpeed));
             transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
-            if (flag2)
+            if (isAfterPointOnce)
             {
-                flag2 = false;
+                isAfterPointOnce = false;
                 Invoke("waitAfterP9_1", 0.5f);
             }
         }
@@ -565,9 +565,9 @@ public class FPSrotateScript : MonoBehaviour {
             isMoveable = false;
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(position9_3.position - transform.position), (Time.deltaTime * rotationSpeed));
             transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
-            if (flag2)
+            if (isAfterPointOnce)
             {
-                flag2 = false;
+                isAfterPointOnce = false;
                 Invoke("waitAfterP9_2", 0.5f);
             }
         }
@@ -575,9 +575,9 @@ public class FPSrotateScript : MonoBehaviour {
         {
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(position9_1.position - transform.position), (Time.deltaTime * rotationSpeed));
             transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
-            if (flag2)
+            if (isAfterPointOnce)
             {
-                flag2 = false;
+                isAfterPointOnce = false;
                 Invoke("waitAfterP9_3", 0.5f);
             }
         }
@@ -587,9 +587,9 @@ public class FPSrotateScript : MonoBehaviour {
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(position10.position - transform.position), (Time.deltaTime * rotationSpeed));
             transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
             isMoveable = false;
-            if (flag2)
+            if (isAfterPointOnce)
             {
-                flag2 = false;
+                isAfterPointOnce = false;
                 Invoke("waitAfterP10_1", 1f);
             }
         }
@@ -597,9 +597,9 @@ public class FPSrotateScript : MonoBehaviour {
         {
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(RoomA2.position - transform.position), (Time.deltaTime * rotationSpeed));
             transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
-            if (flag2)
+            if (isAfterPointOnce)
             {
-                flag2 = false;
+                isAfterPointOnce = false;
                 Invoke("waitAfterP10_2", 0.5f);
             }
         }
@@ -609,9 +609,9 @@ public class FPSrotateScript : MonoBehaviour {
            
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(RoomC2.position - transform.position), (Time.deltaTime * rotationSpeed));
             transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
-            if (flag2)
+            if (isAfterPointOnce)
             {
-                flag2 = false;
+                isAfterPointOnce = false;
                 Invoke("waitAfterP11", 0.5f);
             }
         }
@@ -619,9 +619,9 @@ public class FPSrotateScript : MonoBehaviour {
         {
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(RoomB2.position - transform.position), (Time.deltaTime * rotationSpeed));
             transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
-            if (flag2)
+            if (isAfterPointOnce)
             {
-                flag2 = false;
+                isAfterPointOnce = false;
                 Invoke("waitAfterP12", 0.5f);
             }
         }
@@ -692,7 +692,7 @@ public class FPSrotateScript : MonoBehaviour {
                 
                 afterP3 = false;
                 
-                flag2 = true;
+                isAfterPointOnce = true;
                 isMoveable = true;
                 SmoothMouseLook.rotationX = 0f;
                 SmoothMouseLook.rotationY = 0f;
@@ -705,7 +705,7 @@ public class FPSrotateScript : MonoBehaviour {
          camCtrlStript.enabled = true;
                 isMoveable = true;
                 afterP7 = false;
-                flag2 = true;
+                isAfterPointOnce = true;
                 SmoothMouseLook.rotationX = 0f;
                 SmoothMouseLook.rotationY = 0f;
                 positionNo++;
@@ -719,51 +719,51 @@ public class FPSrotateScript : MonoBehaviour {
     {
         FPSmoveScript.position8_2 = true;
                 afterP8_1 = false;
-                flag2 = true;
+                isAfterPointOnce = true;
     }
     void waitAfterP8_2()
     {
         FPSmoveScript.position8_3 = true;
                 afterP8_2 = false;
-                flag2 = true;
+                isAfterPointOnce = true;
     }
     void waitAfterP8_3()
     {
         FPSmoveScript.position8_4 = true;
                 afterP8_3 = false;
-                flag2 = true;
+                isAfterPointOnce = true;
     }
     void waitAfterP8_4()
     {
          FPSmoveScript.position8_5 = true;
                 afterP8_4 = false;
-                flag2 = true;
+                isAfterPointOnce = true;
     }
     void waitAfterP8_5()
     {
         FPSmoveScript.position8_6 = true;
                 afterP8_5 = false;
-                flag2 = true;
+                isAfterPointOnce = true;
     }
     void waitAfterP8_6()
     {
         FPSmoveScript.position8_7 = true;
                 afterP8_6 = false;
-                flag2 = true;
+                isAfterPointOnce = true;
     }
 
     void waitAfterP8_7 ()
     {
         FPSmoveScript.position8_8 = true;
                 afterP8_7 = false;
-                flag2 = true;
+                isAfterPointOnce = true;
     }
 
     void waitAfterP8_8()
     {
         FPSmoveScript.position8_9 = true;
                 afterP8_8 = false;
-                flag2 = true;
+                isAfterPointOnce = true;
     }
     /// <summary>
     /// End of the 8_x chain. Control returns to the player, mission 6 is unlocked if it was not
@@ -772,7 +772,7 @@ public class FPSrotateScript : MonoBehaviour {
     void waitAfterP8_9()
     {
         camCtrlStript.enabled = true;
-                flag2 = true;
+                isAfterPointOnce = true;
                 isMoveable = true;
                 SmoothMouseLook.rotationX = 0f;
                 SmoothMouseLook.rotationY = 0f;
@@ -793,14 +793,14 @@ public class FPSrotateScript : MonoBehaviour {
        
         FPSmoveScript.position9_2 = true;
                 afterP9_1 = false;
-                flag2 = true;
+                isAfterPointOnce = true;
      
     }
     void waitAfterP9_2()
     {
         FPSmoveScript.position9_3 = true;
                 afterP9_2 = false;
-                flag2 = true;
+                isAfterPointOnce = true;
     }
     /// <summary>
     /// End of the 9_x chain. It unlocks mission 7 and pauses on the congratulation panel instead of
@@ -809,7 +809,7 @@ public class FPSrotateScript : MonoBehaviour {
     void waitAfterP9_3()
     {
          camCtrlStript.enabled = true;
-                flag2 = true;
+                isAfterPointOnce = true;
                 isMoveable = true;
                 SmoothMouseLook.rotationX = 0f;
                 SmoothMouseLook.rotationY = 0f;
@@ -830,7 +830,7 @@ public class FPSrotateScript : MonoBehaviour {
     {
         FPSmoveScript.position10_2 = true;
                 afterP10_1 = false;
-                flag2 = true;
+                isAfterPointOnce = true;
     }
 
     /// <summary>
@@ -846,7 +846,7 @@ public class FPSrotateScript : MonoBehaviour {
                 SmoothMouseLook.rotationY = 0f;
                 positionNo++;
                 SmoothMouseLook.newValue = true;
-                flag2 = true;
+                isAfterPointOnce = true;
                 if (mission_activation_anim.unlockPoint < 8)
                 {
                     mission_activation_anim.unlockPoint = 8;
@@ -866,7 +866,7 @@ public class FPSrotateScript : MonoBehaviour {
                 SmoothMouseLook.rotationY = 0f;
                 positionNo++;
                 SmoothMouseLook.newValue = true;
-                flag2 = true;
+                isAfterPointOnce = true;
     }
     void waitAfterP12()
     {
@@ -877,7 +877,7 @@ public class FPSrotateScript : MonoBehaviour {
                 SmoothMouseLook.rotationY = 0f;
                 positionNo++;
                 SmoothMouseLook.newValue = true;
-                flag2 = true;
+                isAfterPointOnce = true;
     }
 
     /// <summary>
@@ -903,7 +903,7 @@ public class FPSrotateScript : MonoBehaviour {
         FPSmoveScript.position1 = true;
         point1 = false;
         // Re-arms the waypoint guard so the next point flag can schedule its own follow-up.
-        flag = true;
+        isPointOnce = true;
     }
     /// <summary>
     /// Shows the congratulation panel while the move script takes over walking to position 2. Taps
@@ -920,14 +920,14 @@ public class FPSrotateScript : MonoBehaviour {
 
         FPSmoveScript.position2 = true;
         point2 = false;
-        flag = true;
+        isPointOnce = true;
 
     }
     void waitForMove3()
     {
         FPSmoveScript.position3 = true;
         point3 = false;
-        flag = true;
+        isPointOnce = true;
     }
     void waitForMove4_1()
     {
@@ -943,7 +943,7 @@ public class FPSrotateScript : MonoBehaviour {
 
         FPSmoveScript.position4_1 = true;
         point4 = false;
-        flag = true;
+        isPointOnce = true;
     }
 
     /// <summary>
@@ -955,8 +955,8 @@ public class FPSrotateScript : MonoBehaviour {
       
         FPSmoveScript.position4_2 = true;
                 afterP4_1 = false;
-                flag2 = true;
-                flag = true;
+                isAfterPointOnce = true;
+                isPointOnce = true;
     }
 
     /// <summary>
@@ -971,7 +971,7 @@ public class FPSrotateScript : MonoBehaviour {
                 SmoothMouseLook.rotationY = 0f;
                 positionNo++;
                 SmoothMouseLook.newValue = true;
-                flag2 = true;
+                isAfterPointOnce = true;
 
                 if (mission_activation_anim.unlockPoint < 5)
                 {
@@ -991,7 +991,7 @@ public class FPSrotateScript : MonoBehaviour {
                 SmoothMouseLook.rotationY = 0f;
                 positionNo++;
                 SmoothMouseLook.newValue = true;
-                flag2 = true;
+                isAfterPointOnce = true;
     }
     void waitForMove7Room()
     {
@@ -1016,19 +1016,19 @@ public class FPSrotateScript : MonoBehaviour {
 
         FPSmoveScript.position5 = true;
         point5 = false;
-        flag = true;
+        isPointOnce = true;
     }
     void waitForMove6()
     {
         FPSmoveScript.position6 = true;
         point6 = false;
-        flag = true;
+        isPointOnce = true;
     }
     void waitForMove7()
     {
         FPSmoveScript.position7 = true;
         point7 = false;
-        flag = true; 
+        isPointOnce = true; 
     }
 
     /// <summary>
@@ -1047,7 +1047,7 @@ public class FPSrotateScript : MonoBehaviour {
         tapToContinueTxt.GetComponent<Animator>().SetFloat("weapon", 0.2f, 0, Time.deltaTime);
         FPSmoveScript.position8_1 = true;
         point8 = false;
-        flag = true;
+        isPointOnce = true;
     }
 
     void waitForMove9_1()
@@ -1060,7 +1060,7 @@ public class FPSrotateScript : MonoBehaviour {
 
         FPSmoveScript.position9_1 = true;
         point9 = false;
-        flag = true;
+        isPointOnce = true;
     }
     /// <summary>
     /// Weapon panel for the shotgun. The sprite set here picks slot 5.
@@ -1078,19 +1078,19 @@ public class FPSrotateScript : MonoBehaviour {
 
         FPSmoveScript.position10_1 = true;
         point10 = false;
-        flag = true;
+        isPointOnce = true;
     }
     void waitForMove11()
     {
         FPSmoveScript.position11 = true;
         point11 = false;
-        flag = true;
+        isPointOnce = true;
     }
     void waitForMove12()
     {
         FPSmoveScript.position12 = true;
         point12 = false;
-        flag = true;
+        isPointOnce = true;
     }
     /// <summary>
     /// Runs 0.4 seconds after a tap, so the hide animation can play before the panel is turned off.

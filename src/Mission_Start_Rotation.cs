@@ -3,7 +3,7 @@ using UnityEngine;
 public class Mission_Start_Rotation : MonoBehaviour {
 		
 		public Transform[] look;
-		private bool flag = true;
+		private bool isTurning = true;
 		public SmoothMouseLook sml; 
 		
 	void Start ()
@@ -16,7 +16,7 @@ public class Mission_Start_Rotation : MonoBehaviour {
 
 	void FixedUpdate ()
 		{
-				if (sml.enabled == false && flag) {
+				if (sml.enabled == false && isTurning) {
 						// The index must be within look[]. Pitch and roll are zeroed afterwards,
 						// so only the yaw turns towards the target.
 						transform.rotation = Quaternion.Slerp (transform.rotation, Quaternion.LookRotation (look[buttons_control_canvas.noOfMissionStart].position - transform.position), Time.deltaTime * 10);
@@ -34,7 +34,7 @@ public class Mission_Start_Rotation : MonoBehaviour {
 		SmoothMouseLook.rotationX = 0f;
 		SmoothMouseLook.rotationY = 0f;
 		SmoothMouseLook.newValue = true;
-		flag = false;
+		isTurning = false;
 	}
 
 }

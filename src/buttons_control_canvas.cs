@@ -49,7 +49,7 @@ public class buttons_control_canvas : MonoBehaviour {
 
 	public GameObject LoadingCanvas;
 	public Text loadingText;
-	private int i;
+	private int txtIndex;
 	private int loadingTime;
 	private string[] txt = new string[]{"Loading.", "Loading..", "Loading...", "Loading...."};
 
@@ -134,7 +134,7 @@ public class buttons_control_canvas : MonoBehaviour {
 		// only move from then on.
 		if(ao != null)
 		{
-			loadingText.text = txt[i];
+			loadingText.text = txt[txtIndex];
 			// Advances the dots every 11 frames: 10 frames of counting, then a step. At 60 fps a
 			// full cycle through the four strings takes about 44 frames, roughly 0.7 s.
 			if(loadingTime<10)
@@ -143,14 +143,15 @@ public class buttons_control_canvas : MonoBehaviour {
 			}
 			else
 			{
-				// Keeps i within 0..3 so txt[i] never goes past the end of the four-entry array.
-				if(i!=3)
+				// Keeps txtIndex within 0..3 so txt[txtIndex] never goes past the end of the four-entry
+				// array.
+				if(txtIndex!=3)
 				{
-					i++;
+					txtIndex++;
 				}
 				else
 				{
-					i=0;
+					txtIndex=0;
 				}
 				loadingTime = 0;
 			}
